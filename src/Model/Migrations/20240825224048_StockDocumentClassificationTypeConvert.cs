@@ -1,0 +1,55 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Model.Migrations;
+
+[DbContext(typeof(SqlContext))]
+[Migration("20240825224048_StockDocumentClassificationTypeConvert")]
+public partial class StockDocumentClassificationTypeConvert : Migration
+{
+    #region Methods
+
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications");
+
+        migrationBuilder.DropTable("StockDocumentClassificationTypes");
+
+        migrationBuilder.DropIndex("IX_StockDocumentClassifications_StockDocumentClassificationTypeId", "StockDocumentClassifications");
+
+        migrationBuilder.RenameColumn("StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationType");
+
+        migrationBuilder.RenameColumn("ClientMoneyTransactionCategoryType", "ClientMoneyTransactionCategories", "Type");
+    }
+
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.RenameColumn("StockDocumentClassificationType", "StockDocumentClassifications", "StockDocumentClassificationTypeId");
+
+        migrationBuilder.RenameColumn("Type", "ClientMoneyTransactionCategories", "ClientMoneyTransactionCategoryType");
+
+        migrationBuilder.CreateTable(
+            "StockDocumentClassificationTypes",
+            table => new
+            {
+                StockDocumentClassificationTypeId = table.Column<int>("int", null, null, false, null, false, null, null, null, null, null, null, null, null, null).Annotation("SqlServer:Identity", "1, 1"),
+                Name = table.Column<string>("nvarchar(max)", null, null, false, null, false, null, null, null, null, null, null, null, null, null),
+                Value = table.Column<string>("nvarchar(max)", null, null, false, null, false, null, null, null, null, null, null, null, null, null)
+            },
+            null,
+            table =>
+            {
+                table.PrimaryKey("PK_StockDocumentClassificationTypes", x => x.StockDocumentClassificationTypeId);
+            },
+            null);
+
+        migrationBuilder.CreateIndex("IX_StockDocumentClassifications_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId");
+
+        migrationBuilder.AddForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId", "StockDocumentClassificationTypes", null, null, "StockDocumentClassificationTypeId", ReferentialAction.NoAction, ReferentialAction.Restrict);
+    }
+
+    #endregion
+}
