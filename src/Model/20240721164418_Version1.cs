@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Template.Model;
 
 #nullable disable
 
@@ -9,5 +8,9 @@ namespace Model.Migrations
 {
     public partial class Version1 : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
     }
 }

@@ -1,7 +1,7 @@
 using Core.Interface;
 using Model.MovingFurnitureSection.Lookup;
 using System;
-using static Core.Enum.Table;
+using Core.Enum.Table;
 
 namespace Model.MovingFurnitureSection;
 

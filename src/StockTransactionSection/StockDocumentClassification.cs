@@ -1,7 +1,7 @@
 using Core.Interface;
 using System;
 using System.Collections.Generic;
-using static Core.Enum.Table;
+using Core.Enum.Table;
 
 namespace Model.StockTransactionSection;
 

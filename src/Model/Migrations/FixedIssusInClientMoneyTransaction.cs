@@ -9,8 +9,6 @@ using Model;
 namespace Model.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(SqlContext))]
-    [Migration("20240822013811_FixedIssusInClientMoneyTransaction")]
     public partial class FixedIssusInClientMoneyTransaction : Migration
     {
     }

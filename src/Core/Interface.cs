@@ -1,0 +1,13 @@
+namespace Core.Interface;
+
+public interface IUserOperationInterface
+{
+}
+
+public interface IClientInterface
+{
+}
+
+public interface IStockItemInterface
+{
+}
