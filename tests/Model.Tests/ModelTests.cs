@@ -4,13 +4,16 @@ using Xunit;
 
 public class ModelTests
 {
+    public static SqlContext SqlServer() =>
+        new(new DbContextOptionsBuilder<SqlContext>().UseSqlServer("Server=localhost;Database=Model").Options);
+
     [Fact]
-    public void SqlServerModelCreatesEveryTable()
+    public void SqlServerScriptCreatesEveryTable()
     {
-        using var db = new SqlContext(new DbContextOptionsBuilder<SqlContext>().UseSqlServer("Server=localhost").Options);
+        using var db = SqlServer();
         var script = db.Database.GenerateCreateScript();
-        File.WriteAllText("/tmp/create.sql", script);
-        foreach (var table in db.Model.GetEntityTypes().Select(e => e.GetTableName()).Where(t => t != null))
-            Assert.Contains($"CREATE TABLE [{table}]", script);
+        var tables = db.Model.GetEntityTypes().Select(e => e.GetTableName()).OfType<string>().ToList();
+        Assert.Contains("Clients", tables);
+        Assert.All(tables, table => Assert.Contains($"CREATE TABLE [{table}]", script));
     }
 }
