@@ -8,6 +8,7 @@ namespace Model.StockTransactionSection;
 public class StockDocumentClassification : BasicClientUserTable, IUserOperationInterface, IClientInterface
 {
     public int StockDocumentClassificationId { get; set; }
+    [System.ComponentModel.DataAnnotations.Schema.Column("StockDocumentClassificationType")]
     public StockDocumentClassificationTypeEnum Type { get; set; }
     public string Name { get; set; }
 

@@ -148,6 +148,9 @@ namespace Model.Migrations
                 name: "ClientMoneyTransactions");
 
             migrationBuilder.DropTable(
+                name: "ClientMoneyTransactionCategories");
+
+            migrationBuilder.DropTable(
                 name: "AdditionalCost");
 
             migrationBuilder.DropTable(
