@@ -4748,6 +4748,50 @@ namespace Model.Migrations
                 name: "IX_Workers_ModifiedId",
                 table: "Workers",
                 column: "ModifiedId");
+
+            migrationBuilder.Sql(@"CREATE VIEW SV_ProductWithVat AS
+SELECT p.ProductId, p.Name, p.ProductCategoryId, p.Code, p.ClientId, p.HasExpirationDate, p.IsLock, p.BarCode,
+    COALESCE(c.Name, '') AS ProductCategory, c.Code AS ProductCategoryCode,
+    (SELECT COUNT(*) FROM ProductUnits u WHERE u.ProductId = p.ProductId) AS UnitsCount,
+    CAST(COALESCE(p.Vat, c.Vat) AS float) AS Vat
+FROM Products p
+LEFT JOIN ProductCategories c ON c.ProductCategoryId = p.ProductCategoryId");
+
+            // The same replacements as CustomDBFunction.ReplaceAndLower, in the same order.
+            migrationBuilder.Sql(@"CREATE FUNCTION dbo.FN_ShadowText(@input nvarchar(max))
+RETURNS nvarchar(max)
+AS
+BEGIN
+    IF @input IS NULL RETURN NULL;
+    DECLARE @text nvarchar(max) = LOWER(@input);
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N' ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'أ', N'ا');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'آ', N'ا');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'إ', N'ا');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ة', N'ه');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'َ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ً', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ُ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ٌ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'‘', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'×', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'؛', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'<', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'>', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ِ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ٍ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N']', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'[', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'،', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'~', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ْ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'’', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ّ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'َّ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ًّ', N'');
+    SET @text = REPLACE(@text COLLATE Latin1_General_100_BIN2, N'ٰ', N'');
+    RETURN @text;
+END");
         }
     }
 }

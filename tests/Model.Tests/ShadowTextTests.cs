@@ -1,4 +1,7 @@
+using System.Text.RegularExpressions;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Model;
 using Xunit;
 
@@ -23,5 +26,19 @@ public class ShadowTextTests
         using var db = ModelTests.SqlServer();
         var sql = db.Clients.Where(c => CustomDBFunction.ReplaceAndLower(c.Name) == "احمد").ToQueryString();
         Assert.Contains("[dbo].[FN_ShadowText]([c].[Name])", sql);
+    }
+
+    [Fact]
+    public void MigrationScriptCreatesTheFunctionWithTheSameReplacements()
+    {
+        using var db = ModelTests.SqlServer();
+        var script = db.GetService<IMigrator>().GenerateScript();
+        var function = script[script.IndexOf("CREATE FUNCTION dbo.FN_ShadowText(@input nvarchar(max))")..];
+        var replacements = Regex.Matches(function[..function.IndexOf("END")], @"REPLACE\(@text COLLATE \w+, N'(.*?)', N'(.*?)'\)");
+
+        const string text = "Ahmed  أحمد آمال إيمان فاطمة مُحَمَّد كتابًا سعيدٌ ‘×؛<>ِ ٍ][،~ْ’ ٰ";
+        var folded = replacements.Aggregate(text.ToLower(), (s, m) => s.Replace(m.Groups[1].Value, m.Groups[2].Value));
+        Assert.Equal(CustomDBFunction.ReplaceAndLower(text), folded);
+        Assert.Equal(26, replacements.Count);
     }
 }

@@ -15,6 +15,10 @@ namespace Model.Migrations
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.Sql("DROP VIEW SV_ProductWithVat");
+
+            migrationBuilder.Sql("DROP FUNCTION dbo.FN_ShadowText");
+
             migrationBuilder.DropTable(
                 name: "ClientConfigurations");
 
