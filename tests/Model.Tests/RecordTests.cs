@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Model;
 using Model.ClientSection;
-using Model.ProductSection;
 using Xunit;
 
 public class RecordTests
@@ -15,7 +14,7 @@ public class RecordTests
         var client = db.Clients
             .Include(c => c.Created).Include(c => c.ClientUser).Include(c => c.ClientBranch)
             .Include(c => c.ClientLocker).ThenInclude(l => l.ClientMoneyTransaction)
-            .Include(c => c.Customer).Include(c => c.ClientStock)
+            .Include(c => c.Customer)
             .Single(c => c.ClientId == id);
         Assert.Equal("admin", client.Created!.Name);
         Assert.Equal("Mona", client.ClientUser.Single().Name);
