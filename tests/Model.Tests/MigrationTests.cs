@@ -64,9 +64,10 @@ public class MigrationTests
                 Assert.True(columns.Remove(o.Name) && columns.Add(o.NewName), $"can't rename {o.Table}.{o.Name} to {o.NewName}");
                 break;
             case AddPrimaryKeyOperation o:
-                Assert.Null(Get(o.Table).Key);
-                Has(Get(o.Table), o.Columns, o.Name);
-                Get(o.Table).Key = o.Name;
+                var keyed = Get(o.Table);
+                Assert.Null(keyed.Key);
+                Has(keyed, o.Columns, o.Name);
+                keyed.Key = o.Name;
                 break;
             case DropPrimaryKeyOperation o:
                 Assert.Equal(o.Name, Get(o.Table).Key);

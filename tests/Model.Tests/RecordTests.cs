@@ -42,8 +42,7 @@ public class RecordTests
         Assert.Throws<DbUpdateException>(() => db.SaveChanges());
         db.ChangeTracker.Clear();
 
-        var other = new Client { Name = "Delta", Email = "d@example.com", Telephone = "1", ContactName = "Sara", Mobile = "2" };
-        db.Add(new ClientBranch { Code = 1, Name = "Tanta", Address = "Station Sq.", Client = other });
+        db.Add(new ClientBranch { Code = 1, Name = "Tanta", Address = "Station Sq.", Client = Records.NewClient("Delta") });
         db.SaveChanges();
         Assert.Equal(2, db.ClientBranches.Count(b => b.Code == 1));
     }
@@ -72,11 +71,9 @@ public class RecordTests
     public void ClientComesBackInItsManagersCollections()
     {
         using var db = Records.Open();
-        db.Add(new Client
-        {
-            Name = "Delta", Email = "d@example.com", Telephone = "1", ContactName = "Sara", Mobile = "2",
-            Created = Records.Manger("creator"), Modified = Records.Manger("editor"), Deactivate = Records.Manger("closer"),
-        });
+        var client = Records.NewClient("Delta");
+        (client.Created, client.Modified, client.Deactivate) = (Records.Manger("creator"), Records.Manger("editor"), Records.Manger("closer"));
+        db.Add(client);
         db.SaveChanges();
         db.ChangeTracker.Clear();
 

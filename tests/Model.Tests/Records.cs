@@ -22,11 +22,14 @@ static class Records
 
     public static Manger Manger(string name) => new() { Name = name, UserName = name, Email = $"{name}@example.com", Notes = "", Photo = "" };
 
+    public static Client NewClient(string name) => new() { Name = name, Email = $"{name}@example.com", Telephone = "0225550100", ContactName = "Omar", Mobile = "0100", IsActive = true };
+
     // One client with its user, two branches, a stock, a locker, a money transaction, a customer,
     // and a product with its category and unit brought into the stock.
     public static Client Client(SqlContext db)
     {
-        var client = new Client { Name = "Nile Moving", Email = "nile@example.com", Telephone = "0225550100", ContactName = "Omar", Mobile = "0100", IsActive = true, Created = Manger("admin") };
+        var client = NewClient("Nile Moving");
+        client.Created = Manger("admin");
         var user = new ClientUser { Name = "Mona", UserName = "mona", Client = client };
         var main = new ClientBranch { Code = 1, Name = "Cairo", Address = "Tahrir St.", IsMain = true, Client = client };
         var branch = new ClientBranch { Code = 2, Name = "Giza", Address = "Pyramids Rd.", Client = client };
