@@ -17,8 +17,10 @@ public class ClientMoneyTransaction : BasicClientUserTable, IUserOperationInterf
 
     public DateTime TransactionDate { get; set; }
 
-    public float In { get; set; }
-    public float Out { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal In { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal Out { get; set; }
     public string Notes { get; set; }
     public int ClientBranchId { get; set; }
     public int? RelatedClientMoneyTransactionId { get; set; }

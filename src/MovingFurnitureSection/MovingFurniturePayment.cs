@@ -1,5 +1,6 @@
 using Core.Interface;
 using Model.CustomerSection;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.MovingFurnitureSection;
 
@@ -8,7 +9,8 @@ public class MovingFurniturePayment : BasicClientUserTable,IUserOperationInterfa
     public int MovingFurniturePaymentId { get; set; }
     public int MovingFurnitureId { get; set; }
     public int CustomerMoneyTransactionId { get; set; }
-    public float Paid { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal Paid { get; set; }
 
     public virtual MovingFurniture MovingFurniture { get; set; }
     public virtual CustomerMoneyTransaction CustomerMoneyTransaction { get; set; }

@@ -3,6 +3,7 @@ using Model.ClientSection;
 using Model.CustomerSection;
 using Model.StockTransactionSection.Invoice;
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.SupplierSection;
 
@@ -11,8 +12,10 @@ public class SupplierMoneyTransaction : BasicClientUserTable, IClientInterface, 
     public int SupplierMoneyTransactionId { get; set; }
     public int SupplierId { get; set; }
     public DateTime TransactionDate { get; set; }
-    public float In { get; set; }
-    public float Out { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal In { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal Out { get; set; }
     public string? Notes { get; set; }
     public int? PurchaseInvoiceId { get; set; }
     public int ClientBranchId { get; set; }

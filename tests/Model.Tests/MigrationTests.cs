@@ -7,10 +7,10 @@ using Xunit;
 
 public class MigrationTests
 {
-    // A plain picture of the schema: each table's columns, primary key, foreign keys (name to principal table) and indexes.
+    // A plain picture of the schema: each table's columns (name to type), primary key, foreign keys (name to principal table) and indexes.
     class Table
     {
-        public HashSet<string> Columns = [];
+        public Dictionary<string, string?> Columns = [];
         public string? Key;
         public Dictionary<string, (string[] Columns, string Principal)> ForeignKeys = [];
         public Dictionary<string, string[]> Indexes = [];
@@ -20,7 +20,7 @@ public class MigrationTests
     {
         Table Get(string name) => schema.TryGetValue(name, out var t) ? t : throw new Xunit.Sdk.XunitException($"{operation.GetType().Name}: no table {name}");
         void Has(Table t, IEnumerable<string> columns, string where) =>
-            Assert.True(columns.All(t.Columns.Contains), $"{operation.GetType().Name}: {where} lacks a column of {string.Join(", ", columns)}");
+            Assert.True(columns.All(t.Columns.ContainsKey), $"{operation.GetType().Name}: {where} lacks a column of {string.Join(", ", columns)}");
         void AddForeignKey(Table t, string name, string[] columns, string principal, string[] principalColumns)
         {
             Has(t, columns, name);
@@ -33,7 +33,7 @@ public class MigrationTests
         switch (operation)
         {
             case CreateTableOperation o:
-                var table = new Table { Columns = o.Columns.Select(c => c.Name).ToHashSet(), Key = o.PrimaryKey?.Name };
+                var table = new Table { Columns = o.Columns.ToDictionary(c => c.Name, c => c.ColumnType), Key = o.PrimaryKey?.Name };
                 Assert.True(schema.TryAdd(o.Name, table), $"table {o.Name} is there already");
                 foreach (var f in o.ForeignKeys)
                     AddForeignKey(table, f.Name, f.Columns, f.PrincipalTable, f.PrincipalColumns!);
@@ -52,7 +52,11 @@ public class MigrationTests
                         t.ForeignKeys[f.Key] = (f.Value.Columns, o.NewName!);
                 break;
             case AddColumnOperation o:
-                Assert.True(Get(o.Table).Columns.Add(o.Name), $"column {o.Table}.{o.Name} is there already");
+                Assert.True(Get(o.Table).Columns.TryAdd(o.Name, o.ColumnType), $"column {o.Table}.{o.Name} is there already");
+                break;
+            case AlterColumnOperation o:
+                Assert.Equal(o.OldColumn.ColumnType, Get(o.Table).Columns[o.Name]);
+                Get(o.Table).Columns[o.Name] = o.ColumnType;
                 break;
             case DropColumnOperation o:
                 var owner = Get(o.Table);
@@ -61,7 +65,7 @@ public class MigrationTests
                 break;
             case RenameColumnOperation o:
                 var columns = Get(o.Table).Columns;
-                Assert.True(columns.Remove(o.Name) && columns.Add(o.NewName), $"can't rename {o.Table}.{o.Name} to {o.NewName}");
+                Assert.True(columns.Remove(o.Name, out var type) && columns.TryAdd(o.NewName, type), $"can't rename {o.Table}.{o.Name} to {o.NewName}");
                 break;
             case AddPrimaryKeyOperation o:
                 var keyed = Get(o.Table);
@@ -104,7 +108,7 @@ public class MigrationTests
         using var db = ModelTests.SqlServer();
         var assembly = db.GetService<IMigrationsAssembly>();
         var migrations = assembly.Migrations.Select(m => assembly.CreateMigration(m.Value, db.Database.ProviderName!)).ToList();
-        Assert.Equal(11, migrations.Count);
+        Assert.Equal(12, migrations.Count);
 
         var schema = new Dictionary<string, Table>();
         foreach (var operation in migrations.SelectMany(m => m.UpOperations))
@@ -113,7 +117,7 @@ public class MigrationTests
         foreach (var table in db.GetService<IDesignTimeModel>().Model.GetRelationalModel().Tables)
         {
             Assert.True(schema.ContainsKey(table.Name), $"no table {table.Name}");
-            Assert.All(table.Columns, c => Assert.Contains(c.Name, schema[table.Name].Columns));
+            Assert.All(table.Columns, c => Assert.Equal((c.Name, c.StoreType), (c.Name, schema[table.Name].Columns.GetValueOrDefault(c.Name))));
         }
 
         schema.Clear();

@@ -19,7 +19,7 @@ public class RecordTests
         Assert.Equal("admin", client.Created!.Name);
         Assert.Equal("Mona", client.ClientUser.Single().Name);
         Assert.Equal(["Cairo", "Giza"], client.ClientBranch.Select(b => b.Name).Order());
-        Assert.Equal(250, client.ClientLocker.Single().ClientMoneyTransaction.Single().In);
+        Assert.Equal(123456.77m, client.ClientLocker.Single().ClientMoneyTransaction.Sum(t => t.In - t.Out));
         Assert.Equal("Hany", client.Customer.Single().Name);
 
         var item = db.StockIncomingItems

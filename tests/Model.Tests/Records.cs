@@ -43,7 +43,7 @@ static class Records
         };
         var productUnit = new ProductUnit { Code = 1, Product = product, Unit = unit, Client = client, Created = user };
         db.AddRange(
-            new ClientMoneyTransaction { Code = 1, In = 250, Notes = "Opening", TransactionDate = DateTime.Today, ClientBranch = main, ClientLocker = locker, Client = client, Created = user },
+            new ClientMoneyTransaction { Code = 1, In = 123456.78m, Out = 0.01m, Notes = "Opening", TransactionDate = DateTime.Today, ClientBranch = main, ClientLocker = locker, Client = client, Created = user },
             new Customer { Code = 1, Name = "Hany", Mobile = "0111", Email = "hany@example.com", Notes = "", Client = client, Created = user },
             new StockIncomingItem
             {

@@ -10,8 +10,10 @@ namespace Model.CustomerSection
         public int CustomerMoneyTransactionId { get; set; }
         public int CustomerId { get; set; }
         public DateTime TransactionDate { get; set; }
-        public float PayCash { get; set; }
-        public float PayVisa { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal PayCash { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal PayVisa { get; set; }
         public string Notes { get; set; }
         public int ClientBranchId { get; set; }
 

@@ -12,7 +12,8 @@ namespace Model.CustomerSection
         public int ReturnedSalesBillId { get; set; }
 
         public DateTime TransactionDate { get; set; }
-        public float Money { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Money { get; set; }
         public string Notes { get; set; }
         public int ClientBranchId { get; set; }
 

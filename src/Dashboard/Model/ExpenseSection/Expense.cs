@@ -12,7 +12,8 @@ namespace Model.ExpenseSection
         [Column(TypeName = "Date")]
         public DateTime ExpenseDate { get; set; }
         public string Title { get; set; }
-        public float Money { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Money { get; set; }
         public int ClientMoneyTransactionId { get; set; }
         /// <summary>
         /// العهده لو مرتبطه بعهده معينه
