@@ -4,9 +4,9 @@ using Model;
 #nullable disable
 namespace Model.Migrations
 {
+    /// <inheritdoc />
     [DbContext(typeof(SqlContext))]
     [Migration("20240806230738_ClientLockerNewVersion2")]
-    /// <inheritdoc />
     public partial class ClientLockerNewVersion2 : Migration
     {
         /// <inheritdoc />

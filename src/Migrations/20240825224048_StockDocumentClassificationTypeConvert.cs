@@ -10,8 +10,6 @@ namespace Model.Migrations;
 [Migration("20240825224048_StockDocumentClassificationTypeConvert")]
 public partial class StockDocumentClassificationTypeConvert : Migration
 {
-    #region Methods
-
     protected override void Up(MigrationBuilder migrationBuilder)
     {
         migrationBuilder.DropForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications");
@@ -35,21 +33,17 @@ public partial class StockDocumentClassificationTypeConvert : Migration
             "StockDocumentClassificationTypes",
             table => new
             {
-                StockDocumentClassificationTypeId = table.Column<int>("int", null, null, false, null, false, null, null, null, null, null, null, null, null, null).Annotation("SqlServer:Identity", "1, 1"),
-                Name = table.Column<string>("nvarchar(max)", null, null, false, null, false, null, null, null, null, null, null, null, null, null),
-                Value = table.Column<string>("nvarchar(max)", null, null, false, null, false, null, null, null, null, null, null, null, null, null)
+                StockDocumentClassificationTypeId = table.Column<int>(type: "int", nullable: false).Annotation("SqlServer:Identity", "1, 1"),
+                Name = table.Column<string>(type: "nvarchar(max)", nullable: false),
+                Value = table.Column<string>(type: "nvarchar(max)", nullable: false)
             },
-            null,
-            table =>
+            constraints: table =>
             {
                 table.PrimaryKey("PK_StockDocumentClassificationTypes", x => x.StockDocumentClassificationTypeId);
-            },
-            null);
+            });
 
         migrationBuilder.CreateIndex("IX_StockDocumentClassifications_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId");
 
-        migrationBuilder.AddForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId", "StockDocumentClassificationTypes", null, null, "StockDocumentClassificationTypeId", ReferentialAction.NoAction, ReferentialAction.Restrict);
+        migrationBuilder.AddForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId", "StockDocumentClassificationTypes", principalColumn: "StockDocumentClassificationTypeId", onDelete: ReferentialAction.Restrict);
     }
-
-    #endregion
 }
