@@ -18,171 +18,171 @@ internal static class ClientUserRelation
 {
     internal static void Apply(ModelBuilder modelBuilder)
     {
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransaction)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransaction)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransaction1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransaction1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransactionCategory)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransactionCategory)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransactionCategory1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientMoneyTransactionCategory1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientBank)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientBank)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientBank1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientBank1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserRefreshToken)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserRefreshToken)
                         .WithOne(u => u.ClientUser).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientBranch)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientBranch)
                         .WithOne(u => u.ClientUser).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientModule)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientModule)
                         .WithOne(u => u.ClientUser).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserPermission)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserPermission)
                         .WithOne(u => u.ClientUser).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientStock)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ClientUserClientStock)
                         .WithOne(u => u.ClientUser).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductCategory)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductCategory)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductCategory1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductCategory1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Manufacturer)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Manufacturer)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Manufacturer1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Manufacturer1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Product)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Product)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Product1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Product1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Unit)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Unit)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Unit1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Unit1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductUnit)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductUnit)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductUnit1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ProductUnit1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoice)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoice)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoice1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoice1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoiceItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoiceItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoiceItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.PurchaseInvoiceItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoice)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoice)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoice1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoice1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoiceItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoiceItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoiceItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ReturnedPurchaseInvoiceItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncoming)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncoming)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncoming1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncoming1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncomingItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncomingItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncomingItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockIncomingItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcoming)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcoming)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcoming1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcoming1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcomingItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcomingItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcomingItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockOutcomingItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransfer)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransfer)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransfer1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransfer1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransferItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransferItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransferItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockTransferItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockDocumentClassification)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockDocumentClassification)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.StockDocumentClassification1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.StockDocumentClassification1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Supplier)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Supplier)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Supplier1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Supplier1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierBankCheck)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierBankCheck)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierBankCheck1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierBankCheck1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierCompany)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierCompany)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierCompany1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierCompany1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierMoneyTransaction)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierMoneyTransaction)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierMoneyTransaction1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.SupplierMoneyTransaction1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Customer)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Customer)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Customer1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Customer1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerMoneyTransaction)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerMoneyTransaction)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerMoneyTransaction1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerMoneyTransaction1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.RefundCustomerMoneyTransaction)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.RefundCustomerMoneyTransaction)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.RefundCustomerMoneyTransaction1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.RefundCustomerMoneyTransaction1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerBankCheck)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerBankCheck)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerBankCheck1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.CustomerBankCheck1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ExpenseCategory)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ExpenseCategory)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ExpenseCategory1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ExpenseCategory1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Expense)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Expense)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Expense1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Expense1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ShipmentCost)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ShipmentCost)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.ShipmentCost1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.ShipmentCost1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.FurnitureType)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.FurnitureType)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.FurnitureType1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.FurnitureType1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Worker)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Worker)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Worker1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Worker1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Machine)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Machine)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.Machine1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.Machine1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniture)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniture)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniture1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniture1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePayment)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePayment)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePayment1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePayment1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurnitureItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurnitureItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurnitureItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurnitureItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceListItem)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceListItem)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceListItem1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceListItem1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceList)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceList)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceList1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.MovingFurniturePriceList1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.AdditionalCost)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.AdditionalCost)
                         .WithOne(u => u.Created).OnDelete(DeleteBehavior.Restrict);
-        _ = modelBuilder.Entity<ClientUser>().HasMany(u => u.AdditionalCost1)
+        modelBuilder.Entity<ClientUser>().HasMany(u => u.AdditionalCost1)
                         .WithOne(u => u.Modified).OnDelete(DeleteBehavior.Restrict);
     }
 }

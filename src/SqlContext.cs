@@ -101,8 +101,7 @@ public class SqlContext : DbContext
 
     #endregion >>> Stock
 
-    #region 
-    // Tuning
+    #region >>> Tuning
     public DbSet<Country> Countries { get; set; }
     public DbSet<HeardAboutUs> HeardAboutUs { get; set; }
     public DbSet<IPInfo> IPInfos { get; set; }
@@ -170,7 +169,7 @@ public class SqlContext : DbContext
 
 
 
-    #region >>> clade managment
+    #region >>> Raw SQL results
 
     public DbSet<SqlScriptModel> SqlScriptModel { get; set; }
     public DbSet<SqlIntFunctionModel> SqlIntFunctionModel { get; set; }
