@@ -42,6 +42,8 @@ public partial class StockDocumentClassificationTypeConvert : Migration
                 table.PrimaryKey("PK_StockDocumentClassificationTypes", x => x.StockDocumentClassificationTypeId);
             });
 
+        migrationBuilder.Sql("SET IDENTITY_INSERT [StockDocumentClassificationTypes] ON; INSERT INTO [StockDocumentClassificationTypes] ([StockDocumentClassificationTypeId], [Name], [Value]) SELECT DISTINCT [StockDocumentClassificationTypeId], CAST([StockDocumentClassificationTypeId] AS nvarchar(max)), CAST([StockDocumentClassificationTypeId] AS nvarchar(max)) FROM [StockDocumentClassifications]; SET IDENTITY_INSERT [StockDocumentClassificationTypes] OFF;");
+
         migrationBuilder.CreateIndex("IX_StockDocumentClassifications_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId");
 
         migrationBuilder.AddForeignKey("FK_StockDocumentClassifications_StockDocumentClassificationTypes_StockDocumentClassificationTypeId", "StockDocumentClassifications", "StockDocumentClassificationTypeId", "StockDocumentClassificationTypes", principalColumn: "StockDocumentClassificationTypeId", onDelete: ReferentialAction.Restrict);

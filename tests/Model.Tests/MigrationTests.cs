@@ -124,5 +124,10 @@ public class MigrationTests
         foreach (var operation in migrations[0].UpOperations.Concat(migrations[0].DownOperations))
             Walk(schema, operation);
         Assert.Empty(schema);
+
+        // Rolling back StockDocumentClassificationTypeConvert fills the recreated type table from the classifications before its foreign key checks them.
+        var down = migrations.OfType<Model.Migrations.StockDocumentClassificationTypeConvert>().Single().DownOperations.ToList();
+        var fill = down.FindIndex(o => o is SqlOperation s && s.Sql.Contains("INSERT INTO [StockDocumentClassificationTypes]") && s.Sql.Contains("FROM [StockDocumentClassifications]"));
+        Assert.InRange(fill, 0, down.FindIndex(o => o is AddForeignKeyOperation));
     }
 }
